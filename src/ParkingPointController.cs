@@ -48,8 +48,8 @@ public class ParkingPointController : MonoBehaviour
     {
         if (other.tag.Equals("BoxLifted"))
         {
-            // The timer is reset only when the box leaves without being lifted.
-            if (!other.gameObject.GetComponent<BoxScript>().islifted)
+            // The timer is reset when the lifted box leaves before five seconds.
+            if (other.gameObject.GetComponent<BoxScript>().islifted)
             {
                 isstart = false;
                 countup = 0;

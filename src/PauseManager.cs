@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class PauseManager : MonoBehaviour
+{
+    public static PauseManager instance;
+    // The lifter is raised.
+    public bool isup;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    // The lifter's up and down buttons.
+    public void LifterUp()
+    {
+        isup = true;
+        LifterAnimator.instance.AnimTrigger("Up");
+    }
+
+    public void LifterDown()
+    {
+        isup = false;
+        LifterAnimator.instance.AnimTrigger("Down");
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class Timer : MonoBehaviour
+{
+    public static Timer instance;
+    public bool isover;
+    // Seconds, set in the scene.
+    public float leveltime;
+
+    void Awake()
+    {
+        instance = this;
+    }
+
+    void Update()
+    {
+        if (!isover)
+        {
+            leveltime -= Time.deltaTime;
+            if (leveltime <= 0)
+            {
+                leveltime = 0;
+                isover = true;
+                UIManager.instance.OnLevelFaild();
+            }
+        }
+    }
+}
