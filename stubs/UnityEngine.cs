@@ -57,7 +57,11 @@ public class GameObject : Object
     // To each script, private methods too; not to inactive objects.
     public void SendMessage(string methodName, object value = null)
     {
-        foreach (var c in activeSelf ? components.ToList() : new List<Component>())
+        if (!activeSelf)
+        {
+            return;
+        }
+        foreach (var c in components.ToList())
         {
             var m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             m?.Invoke(c, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length > 0 ? new[] { value } : null, null);
