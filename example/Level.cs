@@ -67,7 +67,6 @@ public class Level
 
     public void Hold(GameObject crate, GameObject spot, float seconds) => Play(seconds, () => spot.SendMessage("OnTriggerStay", crate.GetComponent<Collider>()));
 
-    // Loop 11 as a player plays it.
     public void PlayThrough(Action<string> after)
     {
         PauseManager.instance.LifterUp();

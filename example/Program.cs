@@ -15,7 +15,7 @@ public static class Program
 
     static void Print(string step)
     {
-        var shown = Array.FindAll(new[] { level.leftButtons, level.hookCamera, level.parking2, level.failed, level.complete },
+        var shown = Array.FindAll(new[] { level.leftButtons, level.parking2, level.failed, level.complete },
             o => o.activeSelf && PlayerLoop.objects.Contains(o));
         Console.WriteLine($"{step}: crates {CrateCounter.crates}, arrow at {level.arrow.transform.lookingAt?.gameObject.name}, " +
             $"progress {level.progress.GetComponent<UnityEngine.UI.Image>().fillAmount}, timer over {Timer.instance.isover}, " +

@@ -11,7 +11,6 @@ public class PauseManager : MonoBehaviour
         instance = this;
     }
 
-    // The lifter's up and down buttons.
     public void LifterUp()
     {
         isup = true;

@@ -4,7 +4,6 @@ public class Timer : MonoBehaviour
 {
     public static Timer instance;
     public bool isover;
-    // Seconds, set in the scene.
     public float leveltime;
 
     void Awake()
