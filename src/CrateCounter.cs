@@ -8,6 +8,7 @@ public class CrateCounter : MonoBehaviour
     public GameObject Parking1;
     public GameObject Parking2;
     int looplevel;
+    bool isdone;
     // Start is called before the first frame update
     void Start()
     {
@@ -42,8 +43,9 @@ public class CrateCounter : MonoBehaviour
                 LookAtTargetController.Target = Parking2.transform;
                 Parking2.SetActive(true);
                 break;
-            case 4:
+            case 4 when !isdone:
                 {
+                    isdone = true;
                     int ov = PlayerPrefs.GetInt(StringKeys.Key_Loop_Overall, 1);
                     int loopno = PlayerPrefs.GetInt(StringKeys.Key_Loop, 1);
                     if (ov < StringKeys.loopmax)

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Xunit;
 
-// The stand-in's state is static: one test at a time, each on a new Level.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class JobTests : Level
 {
     [Fact]
@@ -93,13 +90,19 @@ public class JobTests : Level
         Assert.Equal(" Crate1 False Parking1 False Parking1 False Crate2 False Parking2 True Parking2 True Parking2 True", seen);
         Assert.True(complete.activeSelf);
         Assert.True(Timer.instance.isover);
+        complete.SetActive(false);
         Play(dt);
+        Assert.False(complete.activeSelf);
         Assert.Equal(12, PlayerPrefs.GetInt(StringKeys.Key_Loop_Overall));
     }
 
     [Fact]
-    public void OtherLoopsNeitherGuideNorAdvance()
+    public void OlderOrOtherLoopsDoNotAdvance()
     {
+        PlayerPrefs.SetInt(StringKeys.Key_Loop_Overall, 12);
+        CrateCounter.crates = 4;
+        Play(dt);
+        Assert.Equal(12, PlayerPrefs.GetInt(StringKeys.Key_Loop_Overall));
         var level = new Level(5);
         CrateCounter.crates = 3;
         Play(dt);
