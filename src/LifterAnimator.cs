@@ -34,7 +34,7 @@ using UnityEngine;
         /// <summary>
         /// The name must match a trigger parameter in this object's Animator.
         /// </summary>
-        public void AnimTrigger(string tigger){anim.SetTrigger(tigger);}
+        public void AnimTrigger(string trigger){anim.SetTrigger(trigger);}
       
         void Update() {}
     }
