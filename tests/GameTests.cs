@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class JobTests : Level
+public class GameTests : Level
 {
     [Fact]
     public void LevelTypeSwitchesOnSavedChild()
